@@ -1,0 +1,8 @@
+using System.Xml.Serialization;
+
+namespace Telerik.CommonInstaller.DataModels.Installation.Features
+{
+    public class ChildSelectedFeatureConditionRef : IFeatureConditionInfoRef
+    {
+    }
+}
