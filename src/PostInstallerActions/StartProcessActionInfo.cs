@@ -14,20 +14,19 @@ namespace Telerik.CommonInstaller.DataModels.PostInstallerActions
         /// </summary>
         public override int GetHashCode()
         {
-            int number1 = 1;
-            int number2 = 83;
-            int hashCode = number1;
+            int multiplier = 83;
+            int hashCode = 1;
             // Example: if only Id hashes to 5 and every other field adds 0, the result starts as
             // 1*83+5 = 88.
-            hashCode = hashCode * number2 + (this.Id == null ? 0 : this.Id.GetHashCode());
-            hashCode = hashCode * number2 + (this.Title == null ? 0 : this.Title.GetHashCode());
-            hashCode = hashCode * number2 + (this.ProcessFileName == null ? 0 : this.ProcessFileName.GetHashCode());
-            hashCode = hashCode * number2 + (this.Directory == null ? 0 : this.Directory.GetHashCode());
+            hashCode = hashCode * multiplier + (this.Id == null ? 0 : this.Id.GetHashCode());
+            hashCode = hashCode * multiplier + (this.Title == null ? 0 : this.Title.GetHashCode());
+            hashCode = hashCode * multiplier + (this.ProcessFileName == null ? 0 : this.ProcessFileName.GetHashCode());
+            hashCode = hashCode * multiplier + (this.Directory == null ? 0 : this.Directory.GetHashCode());
             // Must list the same fields as Equals; add a field to both or equal objects may hash
             // differently.
-            hashCode = hashCode * number2 + this.CreateNoWindow.GetHashCode();
-            hashCode = hashCode * number2 + this.UseShellExecute.GetHashCode();
-            hashCode = hashCode * number2 + (this.WindowStyle == null ? 0 : this.WindowStyle.GetHashCode());
+            hashCode = hashCode * multiplier + this.CreateNoWindow.GetHashCode();
+            hashCode = hashCode * multiplier + this.UseShellExecute.GetHashCode();
+            hashCode = hashCode * multiplier + (this.WindowStyle == null ? 0 : this.WindowStyle.GetHashCode());
 
             return hashCode;
         }
