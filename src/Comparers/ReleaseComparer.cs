@@ -45,7 +45,7 @@ namespace Telerik.CommonInstaller.DataModels.Comparers
 
             // XOR means two fields that hash to the same value cancel each other out; this only
             // weakens spreading, not correctness.
-            return (titleHash ^ semVerHash ^ productCodeHash ^ releaseTypeHash ^ developmentStageHash ^ downloadTypeHash).GetHashCode();
+            return titleHash ^ semVerHash ^ productCodeHash ^ releaseTypeHash ^ developmentStageHash ^ downloadTypeHash;
         }
     }
 }
