@@ -7,10 +7,10 @@ namespace Telerik.CommonInstaller.DataModels
     /// </summary>
     public class BasicInstallPackage : IInstallPackage
     {
-        public BasicInstallPackage(IInstallerInfo installer, SourceInfoBase downloadInfo)
+        public BasicInstallPackage(IInstallerInfo installer, SourceInfoBase sourceInfo)
         {
             Installer = installer;
-            SourceInfo = downloadInfo;
+            SourceInfo = sourceInfo;
         }
 
         public IInstallerInfo Installer { get; private set; }

@@ -12,9 +12,9 @@ namespace Telerik.CommonInstaller.DataModels
             return productType.ParseEnum<ProductType>();
         }
 
-        public static DevelopmentStage ToDevelopmentStage(this string productType)
+        public static DevelopmentStage ToDevelopmentStage(this string developmentStage)
         {
-            return productType.ParseEnum<DevelopmentStage>();
+            return developmentStage.ParseEnum<DevelopmentStage>();
         }
 
         /// <summary>
